@@ -23,19 +23,17 @@ namespace ReserveQuantasTickets
         [Fact]
         public void BookingQuotesFiftyMoreEachRoundAndRefusesTheFare()
         {
-            string output = Run(Round + "\n" + Round);
+            string[] rounds = Run(Round + "\n" + Round).Split("Press Enter to \"Start over\"\n");
 
-            string[] rounds = output.Split("Press Enter to \"Start over\"\n");
             Assert.Equal(3, rounds.Length);
-            Assert.Contains("Please enter your departure date.\n"
-                + "Your tickets will cost: 500\n"
-                + "Press Enter to proceed to payment...\n"
-                + "Please review the following items\n", rounds[0]);
-            Assert.Contains("(15012)\n", rounds[0]);
-            Assert.Contains("Welcome to Quantas flight booking", rounds[1]);
-            Assert.Contains("Your tickets will cost: 550\n", rounds[1]);
-            Assert.Contains("(15012)\n", rounds[1]);
             Assert.Equal("", rounds[2]);
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.Contains("Welcome to Quantas flight booking", rounds[i]);
+                Assert.Contains("Please enter your departure date.\nYour tickets will cost: "
+                    + (500 + 50 * i) + "\nPress Enter to proceed to payment...\n", rounds[i]);
+                Assert.EndsWith("(15012)\n", rounds[i]);
+            }
         }
 
         [Theory]
