@@ -6,7 +6,7 @@ namespace ReserveQuantasTickets
     {
         static void Main(string[] args)
         {
-            int departure = 450;
+            int price = 450;
 
             // Every round ends with the same refusal, so the only exits are the quit phrase or end
             // of input.
@@ -37,7 +37,7 @@ namespace ReserveQuantasTickets
                 // each round adds 50 (500, 550, 600...); the value persists across rounds because
                 // it lives outside the loop.
                 Console.WriteLine("Your tickets will cost: {0}",
-                                    departure = departure + 50);
+                                    price = price + 50);
                 Console.WriteLine("Press Enter to proceed to payment...");
                 if (UserIsFedUp()) { return; }
                 Console.WriteLine("Please review the following items");
